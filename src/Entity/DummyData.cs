@@ -1,0 +1,9 @@
+namespace eStation.Entity
+{
+    /// <summary>
+    /// A device packet carried by DataEventArgs and ProxyEventArgs.
+    /// </summary>
+    public class DummyData
+    {
+    }
+}
