@@ -3,6 +3,9 @@ using eStation.Entity;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
+using System.Linq;
+using System.Text;
+using Newtonsoft.Json;
 
 namespace eStation.Controller
 {
@@ -21,9 +24,34 @@ namespace eStation.Controller
 		{
 			_serialPort = new(HardwareInfor.BLE, 9600);
 			_update = action;
+			_cache = new();
 			_serialPort.Open();
 		}
-		public void Open() { }
-		public void Send(byte[] data) { }
+		/// <summary>
+		/// Polls the port; each JSON object from '{' to the next '}' is one setting.
+		/// </summary>
+		public void Open() => _timer = new(Receive, null, 0, 100);
+		public void Send(byte[] data) => _serialPort.Write(data, 0, data.Length);
+
+		private void Receive(object? state)
+		{
+			lock (_cache)
+			{
+				while (_serialPort.BytesToRead > 0)
+					_cache.Enqueue((byte)_serialPort.ReadByte());
+				while (_cache.Contains((byte)'}'))
+				{
+					if (_cache.Dequeue() != '{')
+						continue;
+					var json = "{" + Encoding.UTF8.GetString(_cache.TakeWhile(b => b != '}').ToArray()) + "}";
+					while (_cache.Dequeue() != '}') { }
+					BLEConfigData config;
+					try { config = JsonConvert.DeserializeObject<BLEConfigData>(json)!; }
+					catch (JsonException) { continue; }
+					_update(new DummySetting { Version = config.V, Gateway = config.G, IP = config.I, Mask = config.S,
+						Port = config.P, DHCP = config.A, SSID = config.L, MAC = config.M, WirelessKey = config.W });
+				}
+			}
+		}
 	}
 }
