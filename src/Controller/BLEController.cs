@@ -3,7 +3,6 @@ using eStation.Entity;
 using System;
 using System.Collections.Generic;
 using System.IO.Ports;
-using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
 
@@ -41,12 +40,15 @@ namespace eStation.Controller
 					_cache.Enqueue((byte)_serialPort.ReadByte());
 				while (_cache.Contains((byte)'}'))
 				{
-					if (_cache.Dequeue() != '{')
+					if (_cache.Peek() != '{')
+					{
+						_cache.Dequeue();
 						continue;
-					var json = "{" + Encoding.UTF8.GetString(_cache.TakeWhile(b => b != '}').ToArray()) + "}";
-					while (_cache.Dequeue() != '}') { }
+					}
+					var message = new List<byte>();
+					do message.Add(_cache.Dequeue()); while (message[^1] != '}');
 					BLEConfigData config;
-					try { config = JsonConvert.DeserializeObject<BLEConfigData>(json)!; }
+					try { config = JsonConvert.DeserializeObject<BLEConfigData>(Encoding.UTF8.GetString(message.ToArray()))!; }
 					catch (JsonException) { continue; }
 					_update(new DummySetting { Version = config.V, Gateway = config.G, IP = config.I, Mask = config.S,
 						Port = config.P, DHCP = config.A, SSID = config.L, MAC = config.M, WirelessKey = config.W });

@@ -1,5 +1,7 @@
+using System;
 using System.Diagnostics;
 using System.IO.Ports;
+using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -8,7 +10,7 @@ namespace eStation.Tests;
 public class ProgramTests
 {
     [Fact]
-    public void StartPrintsEachSettingUntilInputEnds()
+    public async Task StartPrintsEachSettingUntilInputEnds()
     {
         using var pty = new PtyPair();
         using var module = new SerialPort(pty.Peer, 9600);
@@ -20,12 +22,10 @@ public class ProgramTests
         using var program = Process.Start(start)!;
 
         module.Write("{\"I\":\"192.0.2.10\",\"P\":9000,\"A\":false}");
-        var read = program.StandardOutput.ReadLineAsync();
-        Assert.True(read.Wait(10000));
-        var line = JObject.Parse(read.Result!);
+        var line = JObject.Parse((await program.StandardOutput.ReadLineAsync().WaitAsync(TimeSpan.FromSeconds(10)))!);
 
         Assert.Equal(("192.0.2.10", 9000, false), ((string?)line["IP"], (int)line["Port"]!, (bool)line["DHCP"]!));
         program.StandardInput.Close();
-        Assert.True(program.WaitForExit(5000));
+        await program.WaitForExitAsync().WaitAsync(TimeSpan.FromSeconds(5));
     }
 }
