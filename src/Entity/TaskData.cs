@@ -55,8 +55,8 @@ namespace eStation.Entity
             if(this.Bytes.Length == 0)
                 return Bytes;
             // Big-endian fields: 1000 bytes gives size 00 03 E8, and 5 labels give count 00 05.
-            List<byte> size = GB(Bytes.Length, 3);
-            List<byte> count = GB(this.Count, 2);
+            List<byte> size = GetBigEndianBytes(Bytes.Length, 3);
+            List<byte> count = GetBigEndianBytes(this.Count, 2);
             // Eleven bytes: four fixed lead bytes, 3-byte size, two zero bytes, 2-byte count.
             byte[] header = new byte[11] {64, 64, 27, 35
                             ,size[0],size[1],size[2],0,0, count[0],count[1] };
@@ -87,17 +87,17 @@ namespace eStation.Entity
             this.Bytes = Array.Empty<byte>();
         }
         /// <summary>
-        /// Takes the low x bytes of b and reverses them. On a little-endian host this yields
+        /// Takes the low length bytes of value and reverses them. On a little-endian host this yields
         /// big-endian order; bytes beyond the int's four are zero.
         /// </summary>
-        private List<byte> GB(int b,int x = 2)
+        private List<byte> GetBigEndianBytes(int value,int length = 2)
         {
-            var bytes = BitConverter.GetBytes(b);
-            List<byte> nb = new();
-            for (int i = 0; i < x; i++)
-                nb.Add(i < bytes.Length ? bytes[i] : (byte)0);
-            nb.Reverse();
-            return nb;
+            var bytes = BitConverter.GetBytes(value);
+            List<byte> bigEndian = new();
+            for (int i = 0; i < length; i++)
+                bigEndian.Add(i < bytes.Length ? bytes[i] : (byte)0);
+            bigEndian.Reverse();
+            return bigEndian;
         }
         private readonly List<TagData> Datas = new();
         private byte[] Bytes = Array.Empty<byte>();
