@@ -58,9 +58,8 @@ namespace eStation.Entity
             List<byte> size = GetBigEndianBytes(Bytes.Length, 3);
             List<byte> count = GetBigEndianBytes(this.Count, 2);
             // Eleven bytes: four fixed lead bytes, 3-byte size, two zero bytes, 2-byte count.
-            byte[] header = new byte[11] {64, 64, 27, 35
+            return new byte[11] {64, 64, 27, 35
                             ,size[0],size[1],size[2],0,0, count[0],count[1] };
-            return header;
         }
 
 
