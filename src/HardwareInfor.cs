@@ -74,7 +74,7 @@ internal static class HardwareInfor
                     new SPInfor(14, "S4", 102)
                 };
 
-                // SPx names a port number from the table below, here the first entry.
+                // SPx names a port number from the table above, here the first entry.
                 SPx = 21;
                 I2CClk = 18;
                 I2CDio = 19;
